@@ -66,7 +66,7 @@ public static class Time
     {
         time += 0.02f;
         MonoBehaviour.SendAll("FixedUpdate");
-        var colliders = MonoBehaviour.Live().OfType<Collider2D>();
+        var colliders = MonoBehaviour.Live().OfType<Collider2D>().ToList();
         var now = (from a in colliders from b in colliders let d = Vector2.Abs(a.transform.position - b.transform.position)
                    where a != b && d.X < 1 && d.Y < 1 select (a, b)).ToHashSet();
         foreach (var (a, b) in now.Except(touching)) foreach (var m in a.gameObject.components.OfType<MonoBehaviour>()) m.Send("OnTriggerEnter2D", b);
