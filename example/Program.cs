@@ -1,4 +1,4 @@
-// Does Unity's part: builds the scene "Game" as its scene file would wire it and plays the moves (see README).
+// Does Unity's part: builds the scene "Game" and plays the moves (see README).
 using System;
 using System.Linq;
 using UnityEngine;
@@ -32,7 +32,7 @@ public static class Program
         game = new GameObject("Game").AddComponent<GameScript>();
         game.paintedElements = game.paintedElementSprites = Enumerable.Range(1, 6).Select(i => new GameObject("Part " + i) { activeSelf = false }.AddComponent<SpriteRenderer>().gameObject).ToArray();
         game.colorPalettes = new[] { new GameObject("Warm") { activeSelf = false }, new GameObject("Cool") { activeSelf = false } };
-        // Each palette: three colours in a row, the third wrong, with a gap before the first.
+        // Each palette: three colours in a row, the third wrong.
         for (var i = 0; i < 6; i++)
         {
             var palette = game.colorPalettes[i / 3];

@@ -1,4 +1,4 @@
-// Plain stand-in for Unity's scene loading: the build settings hold the code that builds each scene.
+// Plain stand-in for Unity's scene loading.
 using System;
 using System.Collections.Generic;
 namespace UnityEngine.SceneManagement;
@@ -11,7 +11,6 @@ public static class SceneManager
     {
         if (!buildSettings.TryGetValue(sceneName, out var build)) { Debug.LogWarning(sceneName + " is not in the build settings."); return; }
         GameObject.all.Clear();
-        Time.routines.Clear();
         build();
         MonoBehaviour.SendAll("Start");
     }

@@ -71,7 +71,6 @@ public static class Time
                    where a != b && d.X < 1 && d.Y < 1 select (a, b)).ToHashSet();
         foreach (var (a, b) in now.Except(touching)) foreach (var m in a.gameObject.components.OfType<MonoBehaviour>()) m.Send("OnTriggerEnter2D", b);
         touching = now;
-        routines.RemoveAll(r => !r.owner.gameObject.activeInHierarchy);
         foreach (var r in routines.Where(r => r.at <= time).ToList()) { routines.Remove(r); Resume(r.owner, r.routine); }
     }
 }

@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// One class: the engine's state is shared. Timings as in the README.
+// One class: the engine's state is shared.
 public class GameTests
 {
     static string Play(params string[] moves)
