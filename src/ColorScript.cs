@@ -27,6 +27,7 @@ public class ColorScript : MonoBehaviour
         gameController.currentElement.GetComponent<SpriteRenderer> ().color = myColor;
         // A wrong colour is still painted; the round ends only after the delay.
         if(isRightColor == false){
+            gameController.StopAllCoroutines();
             StartCoroutine(WrongColor());
         }
     }

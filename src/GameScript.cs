@@ -46,6 +46,7 @@ public class GameScript : MonoBehaviour
     }
 
     public void GameOver(){
+        StopAllCoroutines();
         foreach(GameObject UIElement in uiElements){
             UIElement.SetActive(false);
         }

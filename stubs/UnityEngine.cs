@@ -42,6 +42,7 @@ public class Rigidbody2D : Component { public void MovePosition(Vector2 position
 public class MonoBehaviour : Component
 {
     public void StartCoroutine(IEnumerator routine) => Time.Resume(this, routine);
+    public void StopAllCoroutines() => Time.routines.RemoveAll(r => r.owner == this);
     internal void Send(string message, params object[] args) => GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, args);
     internal static IEnumerable<Component> Live() => GameObject.all.Where(o => o.activeInHierarchy).SelectMany(o => o.components);
     internal static void SendAll(string message) { foreach (var b in Live().OfType<MonoBehaviour>()) b.Send(message); }

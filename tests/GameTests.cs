@@ -30,7 +30,8 @@ public class GameTests
     public void RoundEndsWithSixRightColoursOrAfterAWrongOne()
     {
         Assert.Contains("painted 6 of 6, face cheerful, panel Excellent", Play("0.6", "0", "0", "0", "0", "0"));
-        Assert.Contains("painted 2 of 6, face sad, panel Game over", Play("2.1", "0.5"));
+        foreach (var moves in new[] { "0.6 0 0 0 0 2.1", "0.6 0 0 0 2.9 0.3" })
+            Assert.Contains("painted 6 of 6, face sad, panel Game over", Play(moves.Split(' ')));
         Assert.DoesNotContain(Program.game.uiElements.Append(Program.game.thePalette), element => element.activeSelf);
     }
 
